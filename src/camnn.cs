@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class camnn : MonoBehaviour
+{
+    private Transform lookat;
+   private Vector3 ada;
+    // Start is called before the first frame update
+    void Start()
+    {
+        lookat = GameObject.FindGameObjectWithTag("Player").transform;
+        // Offset is captured once and needs a Player-tagged object at Start.
+        ada = transform.position - lookat.position;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        transform.position = lookat.position + ada;
+
+    }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class cubeextender : MonoBehaviour
+{
+    Vector3 cupose;
+    // Start is called before the first frame update
+    void Awake()
+    {
+         
+    }
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        cupose = transform.localScale;
+        // Grows 10000 per second; at 60 fps that is about 167 per frame.
+        cupose.z = cupose.z + 10000* Time.deltaTime;
+        transform.localScale = cupose;
+    }
+    
+    void cu()
+    {
+        
+    }
+
+    
+}
