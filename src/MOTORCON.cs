@@ -32,15 +32,15 @@ Debug.Log("sppef" +speed);
 	void Update () {
     if(currentplatformandroid)
     {if(!dti.gameover)
-    {transform.Translate(0,0,speed);
+    {transform.Translate(0,0,speed*Time.deltaTime);
     
     float h=Input.acceleration.x;
-    if(x<-0.1f)
+    if(h<-0.1f)
     {
       transform.Translate(h,0,0);
       
     }
-    else if(x>-0.1)
+    else if(h>0.1f)
     {
 transform.Translate(h,0,0);
     }

@@ -81,7 +81,8 @@ public class UIMANAGERSCRIPT : MonoBehaviour
     {  
         gameover = false;
             SCOREINT = SCOREINT +1;
-            // Overwrites the saved value with the current count every frame.
+            // Saves the count only when it beats the saved high score.
+            if (SCOREINT > PlayerPrefs.GetInt("HIGHSCORE:"))
             PlayerPrefs.SetInt("HIGHSCORE:", SCOREINT);
     }
     public void exit()

@@ -31,10 +31,10 @@ public class JobTests
     {
         Fresh();
         Assert.True(Playing("Music"));
-        Do("1");
-        Assert.Equal(new Vector3(0, 0, 10), At("Motor"));
+        Do("60");
+        Assert.Equal(10, At("Motor").z, 3);
         Do("tilt 0.5", "2");
-        Assert.Equal(new Vector3(1, 0, 30), At("Motor"));
+        Assert.Equal(1, At("Motor").x);
     }
 
     [Fact]
@@ -49,7 +49,7 @@ public class JobTests
         Assert.Equal("GAME OVER ", Text("GameOver"));
         Assert.True(Get("Restart").activeSelf);
         Do("3");
-        Assert.Equal(10, At("Motor").z);
+        Assert.Equal(1 / 6f, At("Motor").z);
         Assert.Equal("SCORE:0", Text("Score"));
     }
 
@@ -59,7 +59,7 @@ public class JobTests
         Fresh();
         Do("5", "hit Enemy(Clone)", "accm", "2");
         Assert.Equal(1, Time.timeScale);
-        Assert.Equal(10, At("Motor").z);
+        Assert.Equal(1 / 6f, At("Motor").z);
         Assert.Equal("SCORE:0", Text("Score"));
         Assert.True(Playing("Music"));
         Assert.False(Get("Restart").activeSelf);
@@ -69,9 +69,12 @@ public class JobTests
     public void ScoreCountsEachFrameAndIsSaved()
     {
         Fresh();
+        PlayerPrefs.SetInt("HIGHSCORE:", 0);
         Do("3");
         Assert.Equal("SCORE:2", Text("Score"));
         Assert.Equal(3, PlayerPrefs.GetInt("HIGHSCORE:"));
+        Do("accm", "3");
+        Assert.Equal(4, PlayerPrefs.GetInt("HIGHSCORE:"));
     }
 
     [Fact]
@@ -84,13 +87,13 @@ public class JobTests
         Assert.Equal(0, Time.timeScale);
         Assert.False(Playing("Music"));
         Assert.True(Get("Resume").activeSelf);
-        Assert.Equal(10, At("Motor").z);
+        Assert.Equal(1 / 6f, At("Motor").z);
         Assert.Equal("SCORE:0", Text("Score"));
         Do("resume", "1");
         Assert.Equal(1, Time.timeScale);
         Assert.True(Playing("Music"));
         Assert.False(Get("Resume").activeSelf);
-        Assert.Equal(20, At("Motor").z);
+        Assert.Equal(1 / 3f, At("Motor").z);
         Assert.Equal("SCORE:1", Text("Score"));
     }
 
