@@ -8,7 +8,7 @@ public class MOTORCON : MonoBehaviour
 
   bool cp=false; 
   public UIMANAGERSCRIPT dti;
-private bool tt;
+private bool gameover;
 
   bool currentplatformandroid=false;
   public float s;
@@ -18,7 +18,7 @@ private bool tt;
 currentplatformandroid=true;
 xxx.fff.Play();
 
-tt= dti.gameover;
+gameover= dti.gameover;
   }
    
    
@@ -63,10 +63,10 @@ transform.Translate(h,0,0);
   
     
 }
-    void OnCollisionEnter(Collision garlaria)
+    void OnCollisionEnter(Collision collision)
   {
     // The tag must match exactly, trailing space included, or collisions never end the game.
-    if(garlaria.gameObject.tag=="Enemy Motor ")
+    if(collision.gameObject.tag=="Enemy Motor ")
     {
       dti.gameoverdone(); 
     xxx.fff.Stop();
@@ -80,8 +80,8 @@ Time.timeScale=0f;
       s=0f;
       this.dti.GMA.text ="GAME OVER ";
       
-      foreach(Button bb in dti.butu)
-      {bb.gameObject.SetActive(true);
+      foreach(Button button in dti.butu)
+      {button.gameObject.SetActive(true);
       }
 
     }

@@ -103,9 +103,9 @@ public class UIMANAGERSCRIPT : MonoBehaviour
             gameover = false;
             fssf.fff.Play();
             
-            foreach(Button ba in gogo)
+            foreach(Button button in gogo)
             {
-                ba.gameObject.SetActive(false);
+                button.gameObject.SetActive(false);
             }
         }
     }
@@ -134,9 +134,9 @@ public class UIMANAGERSCRIPT : MonoBehaviour
         { fssf.fff.Stop();
             Time.timeScale = 0;
             gameover = true;
-            foreach(Button bab in but)
+            foreach(Button button in but)
             {
-                bab.gameObject.SetActive(true);
+                button.gameObject.SetActive(true);
 
             }
            

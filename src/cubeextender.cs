@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class cubeextender : MonoBehaviour
 {
-    Vector3 cupose;
+    Vector3 scale;
     // Start is called before the first frame update
     void Awake()
     {
@@ -16,10 +16,10 @@ public class cubeextender : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        cupose = transform.localScale;
+        scale = transform.localScale;
         // Grows 10000 per second; at 60 fps that is about 167 per frame.
-        cupose.z = cupose.z + 10000* Time.deltaTime;
-        transform.localScale = cupose;
+        scale.z = scale.z + 10000* Time.deltaTime;
+        transform.localScale = scale;
     }
     
     void cu()

@@ -3,7 +3,7 @@ using UnityEngine;
 public class terr : MonoBehaviour
 {
     public Transform Ti;
-    Vector3 garlaria = new Vector3(37.68f,0f,10.41692f);
+    Vector3 regenposition = new Vector3(37.68f,0f,10.41692f);
     // Start is called before the first frame update
     void Start()
     {
@@ -18,12 +18,12 @@ public class terr : MonoBehaviour
     void regen()
     {  
         // Keeps the current x and resets y and z to fixed values when the player enters.
-        garlaria.x = Ti.localPosition.x;
-        Ti.localPosition = garlaria;
+        regenposition.x = Ti.localPosition.x;
+        Ti.localPosition = regenposition;
     }
-    private void OnTriggerEnter(Collider a)
+    private void OnTriggerEnter(Collider other)
     {
-        if(a.gameObject.tag=="Player")
+        if(other.gameObject.tag=="Player")
         {
             regen();
         }

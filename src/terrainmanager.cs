@@ -3,7 +3,7 @@ using UnityEngine;
 public class terrainmanager : MonoBehaviour
 {
     public Transform ti;
-    Vector3 gg = new Vector3(31f,0f,37.16f);
+    Vector3 regenposition = new Vector3(31f,0f,37.16f);
     // Start is called before the first frame update
     void Start()
     {
@@ -17,7 +17,7 @@ public class terrainmanager : MonoBehaviour
     }
 
     void regen()
-    {  gg.x = ti.localPosition.x;
-        ti.localPosition = gg;
+    {  regenposition.x = ti.localPosition.x;
+        ti.localPosition = regenposition;
     }
 }
